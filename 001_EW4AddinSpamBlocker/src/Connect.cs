@@ -39,6 +39,10 @@ public class Connect : IDTExtensibility2, IDisposable
     {
     }
 
+    public virtual void OnStartupComplete(ref Array custom)
+    {
+    }
+
     private void CloseForm(object sender, EventArgs e)
     {
         (sender as Form).Close();

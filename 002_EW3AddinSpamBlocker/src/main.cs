@@ -42,6 +42,9 @@ namespace EW3AddinSpamBlocker {
         public virtual void OnDisconnection(ext_DisconnectMode removeMode, ref System.Array custom) {
         }
         
+        public virtual void OnStartupComplete(ref Array custom) {
+        }
+        
         private void CloseForm(object sender, EventArgs e) {
             (sender as System.Windows.Forms.Form).Close();
         }
