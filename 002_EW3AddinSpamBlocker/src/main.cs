@@ -23,7 +23,7 @@ namespace EW3AddinSpamBlocker {
         public Connect() {
         }
         
-        private void dj() {
+        private void ReleaseManagedResources() {
         }
         
         public virtual void OnAddInsUpdate(ref Array custom) {
@@ -69,7 +69,7 @@ namespace EW3AddinSpamBlocker {
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             if (disposing) {
-                dj();
+                ReleaseManagedResources();
             }
         }
         
