@@ -53,9 +53,8 @@ public class Connect : IDTExtensibility2, IDisposable
         Form form = new Form();
         // Closing from Shown lets ShowDialog run its modal loop once and return as soon as the
         // form first appears.
-        form.Shown += new EventHandler(CloseForm);
-        Size size = new Size(1, 1);
-        form.Size = size;
+        form.Shown += CloseForm;
+        form.Size = new Size(1, 1);
         form.ShowInTaskbar = false;
         // Zero opacity, 1x1 size and no taskbar entry keep the dialog unseen.
         form.Opacity = 0d;

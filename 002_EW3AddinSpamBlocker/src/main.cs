@@ -54,11 +54,9 @@ namespace EW3AddinSpamBlocker {
         /// taskbar entry keep the form unseen.
         /// </summary>
         private void WorkAroundTheBigBug() {
-            Form fm = null;
-            fm = new Form();
-            fm.Shown += new EventHandler(CloseForm);
-            Size asize = new Size(1, 1);
-            fm.Size = asize;
+            Form fm = new Form();
+            fm.Shown += CloseForm;
+            fm.Size = new Size(1, 1);
             fm.ShowInTaskbar = false;
             fm.Opacity = 0;
             fm.ShowDialog();
@@ -93,8 +91,7 @@ namespace PictureUtils {
         }
         
         public static stdole.IPictureDisp GetIPictureDisp(System.Drawing.Image image) {
-            stdole.IPictureDisp ipPicture = AxHost.GetIPictureDispFromPicture(image) as stdole.IPictureDisp;
-            return ipPicture;
+            return AxHost.GetIPictureDispFromPicture(image) as stdole.IPictureDisp;
         }
     }
 }
